@@ -87,8 +87,7 @@ namespace SelraTia
 
             ss.Blocking = false;
 
-            // Poll takes microseconds and there is no sleep here, so a reply gets only about a
-            // millisecond to arrive.
+            // Up to 10 rounds of a 100 µs poll plus a 1 ms sleep, about 10 ms or more.
             for (int loopcnt = 0; loopcnt < 10; loopcnt++)
             {
                 if (ss.Poll(100, SelectMode.SelectRead) == true && ss.Available >= 8)
@@ -106,6 +105,7 @@ namespace SelraTia
                         break;
                     }
                 }
+                Thread.Sleep(1);
             }
 
             // The id advances even after a timeout, so a late reply to this request cannot match
@@ -301,7 +301,7 @@ namespace SelraTia
             // レスポンス待ち
             for (int loopcnt = 0; loopcnt < 20; loopcnt++)
             {
-                // Twenty 100 µs polls with no sleep, so only about 2 ms of waiting.
+                // Up to 20 rounds of a 100 µs poll plus a 1 ms sleep, about 20 ms or more.
                 if ((udpSocket.Poll(100, SelectMode.SelectRead) == true) && (udpSocket.Available >= 12))
                 {
                     // レスポンスがあったときだけ受ける
@@ -319,6 +319,7 @@ namespace SelraTia
                         break;
                     }
                 }
+                Thread.Sleep(1);
             }
             // data is written only on status 0, so after a timeout or error the caller's value
             // stays as passed in. The register value is in bytes 8-11, big-endian.
