@@ -46,6 +46,17 @@ namespace CameraStandIn
             IP = IPAddress.Parse(ip);
             Mask = IPAddress.Parse(mask);
             own = Bind(IP);
+            // Mono compiles each path on its first use, which can take longer than the form waits
+            // for an answer: answer a discovery and a Force IP to the same address once beforehand.
+            var request = new byte[48];
+            request[0] = 0x42;
+            request[3] = 0x02;
+            Answer(request, request.Length, false);
+            request[3] = 0x04;
+            this.mac.CopyTo(request, 10);
+            IP.GetAddressBytes().CopyTo(request, 28);
+            Mask.GetAddressBytes().CopyTo(request, 44);
+            Answer(request, request.Length, false);
             serving = new Thread(Serve) { IsBackground = true };
             serving.Start();
         }
