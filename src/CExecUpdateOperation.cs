@@ -395,6 +395,7 @@ namespace SelraTia
                         buffCtr += (size - 12);
 
                         rcvFlg = true;
+                        result = 0;
                     }
 
                 }
@@ -428,6 +429,8 @@ namespace SelraTia
             bar.Maximum = resModuleData.Length;
             byte[] Data = new byte[0x200];
             uint i = 0;
+            // Region rewrites after a block did not read back equal. The 21st stops the write.
+            int verify_cnt = 0;
 
             // リソースデータサイズ分ループ
             for (UInt32 uiAddr = nowLocaion; uiAddr < resModuleData.Length; uiAddr += 0x200)
@@ -488,17 +491,26 @@ namespace SelraTia
                     write_reg(sock, strIPAddress, 0xA0000000, offset + i * 0x200, endEPoint);
                     byte[] readData = new byte[0x200];
 
-                    read_Mem(sock, strIPAddress, 0x8ffff800, readData, endEPoint, 512);
+                    result = read_Mem(sock, strIPAddress, 0x8ffff800, readData, endEPoint, 512);
 
 
-                    bool _eqaulData = readData.SequenceEqual(Data);
+                    // A read that gets no reply counts as a mismatch.
+                    bool _eqaulData = result == 0 && readData.SequenceEqual(Data);
                     if (_eqaulData == false)
                     {
-                        // On a mismatch the whole 64 KB region is rewritten. Subtracting 0x200
-                        // cancels the loop's increment, so the loop lands on the region start and
-                        // repeats the region setup. With offset 0, a bad block at 0x10400 resumes
-                        // at 0x10000.
-                        uiAddr = ((offset + uiAddr) & 0xFFFF0000) - 0x200;
+                        // On a mismatch the whole 64 KB region is rewritten, up to 20 times per
+                        // image; then the write stops with 0xFFFF. uiAddr and i go back to the
+                        // region's start in the image. Subtracting 0x200 cancels the loop's
+                        // increment, so the loop lands on the region start and repeats the region
+                        // setup. With offset 0x300000, a bad block at flash address 0x310400
+                        // resumes at 0x310000.
+                        if (++verify_cnt > 20)
+                        {
+                            result = 0xFFFF;
+                            break;
+                        }
+                        uiAddr = ((offset + uiAddr) & 0xFFFF0000) - offset - 0x200;
+                        i = (uiAddr + 0x200 - nowLocaion) / 0x200;
                         continue;
                     }
                 }
@@ -535,12 +547,18 @@ namespace SelraTia
                     write_reg(sock, strIPAddress, 0xA0000000, offset + i * 0x200, endEPoint);
                     byte[] readData = new byte[0x200];
 
-                    read_Mem(sock, strIPAddress, 0x8ffff800, readData, endEPoint, 512);
+                    result = read_Mem(sock, strIPAddress, 0x8ffff800, readData, endEPoint, 512);
 
-                    bool _eqaulData = readData.SequenceEqual(Data);
+                    bool _eqaulData = result == 0 && readData.SequenceEqual(Data);
                     if (_eqaulData == false)
                     {
-                        uiAddr = ((offset + uiAddr) & 0xFFFF0000) - 0x200;
+                        if (++verify_cnt > 20)
+                        {
+                            result = 0xFFFF;
+                            break;
+                        }
+                        uiAddr = ((offset + uiAddr) & 0xFFFF0000) - offset - 0x200;
+                        i = (uiAddr + 0x200 - nowLocaion) / 0x200;
                         continue;
                     }
 
@@ -556,7 +574,8 @@ namespace SelraTia
         public void read_flash_mem(Socket sock, string strIPAddress, ref byte[] resModuleData, EndPoint endEPoint, UInt32 offset, ToolStripStatusLabel label, ToolStripProgressBar bar)
         {
             // Sets 0xA0000000 once to offset, then reads 512-byte chunks from 0x8ffff800 into
-            // resModuleData in order.
+            // resModuleData in order. A read that gets no reply sets resModuleData to null, which
+            // compares unequal to any image.
             bar.Maximum = resModuleData.Length;
             //フォームアドレスセット
             write_reg(sock, strIPAddress, 0xA0000000, offset, endEPoint);
@@ -582,12 +601,20 @@ namespace SelraTia
                         rest = (ushort)(resModuleData.Length - uiAddr - ((resModuleData.Length - uiAddr) % 4) + 4);
                     }
 
-                    read_Mem(sock, strIPAddress, 0x8ffff800, buff, endEPoint, rest);
+                    if (read_Mem(sock, strIPAddress, 0x8ffff800, buff, endEPoint, rest) != 0)
+                    {
+                        resModuleData = null;
+                        break;
+                    }
                     Array.Copy(buff, 0, resModuleData, uiAddr, (ushort)(resModuleData.Length - uiAddr));
                     break;
                 }
                 //通常受信
-                read_Mem(sock, strIPAddress, 0x8ffff800, buff, endEPoint, 0x200);
+                if (read_Mem(sock, strIPAddress, 0x8ffff800, buff, endEPoint, 0x200) != 0)
+                {
+                    resModuleData = null;
+                    break;
+                }
 
                 Array.Copy(buff, 0, resModuleData, uiAddr, buff.Length);
 
@@ -709,9 +736,8 @@ namespace SelraTia
                     UInt32 uiData = Convert.ToUInt32(strPart[1], 16);
                     UInt32 uiReadData = 0;
                     UInt16 iResult = read_reg(sock, strIPAddress, uiAddr, ref uiReadData, endEPoint);
-                    // If read_reg gets no reply, uiReadData stays 0, so an expected value of 0
-                    // still compares equal.
-                    if (uiData != uiReadData)
+                    // A read that gets no reply counts as a mismatch, whatever value is expected.
+                    if (iResult != 0 || uiData != uiReadData)
                     {
                         strErrMessage[iResultCnt++] = string.Format("Address: 0x{0}, expected: 0x{1}, read data: 0x{2}\n", strPart[0], strPart[1], Convert.ToString(uiReadData, 16));
                         bRetAll = false;
@@ -725,7 +751,7 @@ namespace SelraTia
                     UInt32 uiData = Convert.ToUInt32(strPart[1], 16);
                     UInt32 uiReadData = 0;
                     UInt16 iResult = read_reg(sock, strIPAddress, uiAddr, ref uiReadData, endEPoint);
-                    if (uiData != uiReadData)
+                    if (iResult != 0 || uiData != uiReadData)
                     {
                         strErrMessage[iResultCnt++] = string.Format("Address: 0x{0}, expected: 0x{1}, read data: 0x{2}\n", strPart[0], strPart[1], Convert.ToString(uiReadData, 16));
                         bRetAll = false;

@@ -1,12 +1,13 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using CameraStandIn;
 using Xunit;
 
 namespace SelraTia.Tests
 {
-    // The waits for a camera's replies in read_reg and forceIP.
+    // The waits for a camera's replies in read_reg and forceIP, and Verify's reads that get none.
     public class UpdateOperationTests : IDisposable
     {
         readonly Camera camera = new Camera("QUALEVO-C30", "00:11:1C:00:10:64", "192.168.10.100", "255.255.255.0");
@@ -41,6 +42,18 @@ namespace SelraTia.Tests
             Assert.Equal(0, result);
             Assert.Equal(7u, ReadReg("192.168.10.200", 0x00000938, out result));
             Assert.Equal(0xFFFF, result);
+        }
+
+        [Fact]
+        public void VerifyReadsThatGetNoReplyCountAsMismatches()
+        {
+            var ep = new IPEndPoint(IPAddress.Parse("192.168.10.200"), 3956);
+            var label = new ToolStripStatusLabel();
+            var bar = new ToolStripProgressBar();
+            byte[] image = new byte[0x400];
+            updateOp.read_flash_mem(socket, "192.168.10.200", ref image, ep, 0, label, bar);
+            Assert.False(updateOp.IsEqualOfReadResAndWriteRes(new byte[0x400], image));
+            Assert.False(updateOp.read_Verify_ISC(socket, "192.168.10.200", new[] { "30000010 00000000" }, ep, new string[10], label, bar));
         }
 
         [Fact]

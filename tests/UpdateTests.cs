@@ -73,6 +73,23 @@ namespace SelraTia.Tests
         }
 
         [Fact]
+        public void UpdateRewritesARegionWhoseBlockDidNotStickAndGivesUpOnOneThatNeverDoes()
+        {
+            using (var window = new Window())
+            {
+                window.Camera("00:11:1C:00:10:64").Selected = true;
+                c30.LostWrites[0x400] = 1;
+                c30.LostWrites[0x300200] = 1;
+                Assert.Equal(new[] { "Done" }, window.Click("btnUpdate"));
+                AssertHolds(c30, "C30FPGA_0002_0001Firm_1_0_2_0545", 0x000000);
+                AssertHolds(c30, "xml_1_0_2", 0x300000);
+
+                c30.LostWrites[0x400] = int.MaxValue;
+                Assert.Equal(new[] { "Failed to write FPGA!" }, window.Click("btnUpdate"));
+            }
+        }
+
+        [Fact]
         public void UpdateRefusesWithoutACameraAndOutsideTheSubnet()
         {
             using (var window = new Window())

@@ -23,6 +23,8 @@ namespace CameraStandIn
 
         public readonly byte[] Flash = Enumerable.Repeat((byte)0xFF, 0x800000).ToArray();
         public readonly Dictionary<uint, uint> Registers = new Dictionary<uint, uint>();
+        // Flash addresses where the next writes do not stick, and how many; a test sets them.
+        public readonly Dictionary<uint, int> LostWrites = new Dictionary<uint, int>();
         public IPAddress IP { get; private set; }
         public IPAddress Mask { get; private set; }
         readonly string model;
@@ -181,7 +183,11 @@ namespace CameraStandIn
             if (address == FlashWindow)
             {
                 uint at = ReadRegister(FlashAddress);
-                data.CopyTo(Flash, at);
+                int lost;
+                if (LostWrites.TryGetValue(at, out lost) && lost > 0)
+                    LostWrites[at] = lost - 1;
+                else
+                    data.CopyTo(Flash, at);
                 Registers[FlashAddress] = at + (uint)data.Length;
             }
         }
