@@ -547,6 +547,12 @@ namespace SelraTia
                 MessageBox.Show("Please set camera's IP address by Force IP button first!");
                 return;
             }
+            // A model that is not in resourceList has resouceID 65535 and no files.
+            if (camInfo.resouceID >= resourceList.GetLength(0))
+            {
+                MessageBox.Show("This camera model is not supported!");
+                return;
+            }
             // Every control stays disabled until the sequence ends or fails. All exits after this
             // point re-enable them.
             foreach (Control uiParts in this.Controls)
@@ -667,14 +673,21 @@ namespace SelraTia
 
             //Get the camInfo from the respective index
             if (strMAC =="") return;
-            for (i = 0; i < 128; ++i)
+            for (i = 0; i < CAM_info.Length; ++i)
             {
                 if (strMAC == CAM_info[i].MAC)
                 {
                     break;
                 }
             }
+            // As with an empty MAC, a MAC that no scanned camera has does nothing.
+            if (i == CAM_info.Length) return;
             ushort resourceID = CAM_info[i].resouceID;
+            if (resourceID >= resourceList.GetLength(0))
+            {
+                MessageBox.Show("This camera model is not supported!");
+                return;
+            }
 
 
 
@@ -785,9 +798,9 @@ namespace SelraTia
             {
                 //Format the IS Configuration binary string
                 string[] strISCVerify = updateOp.ASCIIToString(RegisterFile);
-                // read_Verify_ISC receives ten slots for difference text. All ten are appended to
-                // the message, so unused slots add nothing only when empty.
-                string[] strDiff = new string[10];
+                // read_Verify_ISC receives a slot for difference text per line, since every line
+                // may differ. All are appended to the message, and unused slots add nothing.
+                string[] strDiff = new string[strISCVerify.Length];
 
                 err = updateOp.read_Verify_ISC(listenSocket, cameraIPAddress, strISCVerify, rx_ep, strDiff, toolStripStatusLabel1, toolStripProgressBar1);
 

@@ -1,24 +1,27 @@
 using System;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using CameraStandIn;
 using Xunit;
 
 namespace SelraTia.Tests
 {
-    // Update and Verify from the window, against camera stand-ins of both series inside the subnet and
-    // one outside it.
+    // Update and Verify from the window, against camera stand-ins of both series inside the subnet, one
+    // outside it and one of a model that has no files.
     public class UpdateTests : IDisposable
     {
         readonly Camera c30 = new Camera("QUALEVO-C30", "00:11:1C:00:10:64", "192.168.10.100", "255.255.255.0");
         readonly Camera cg240 = new Camera("QUALEVO-CG240", "00:11:1C:00:10:65", "192.168.10.101", "255.255.255.0");
         readonly Camera outside = new Camera("QUALEVO-CG510", "00:11:1C:00:00:05", "10.0.0.5", "255.0.0.0");
+        readonly Camera unknown = new Camera("QUALEVO-C50", "00:11:1C:00:10:66", "192.168.10.102", "255.255.255.0");
 
         public void Dispose()
         {
             c30.Stop();
             cg240.Stop();
             outside.Stop();
+            unknown.Stop();
         }
 
         static void AssertHolds(Camera camera, string file, int address)
@@ -90,14 +93,20 @@ namespace SelraTia.Tests
         }
 
         [Fact]
-        public void UpdateRefusesWithoutACameraAndOutsideTheSubnet()
+        public void UpdateAndVerifyRefuseWithoutACameraOutsideTheSubnetAndForAModelWithoutFiles()
         {
             using (var window = new Window())
             {
                 Assert.Equal(new[] { "Please select a camera!" }, window.Click("btnUpdate"));
+                window.Get<TextBox>("txtbCamMac").Text = "00:11:1C:00:10:99";
+                Assert.Empty(window.Click("btnVerify"));
                 window.Camera("00:11:1C:00:00:05").Selected = true;
                 Assert.Equal(new[] { "Please set camera's IP address by Force IP button first!" }, window.Click("btnUpdate"));
-                Assert.All(new[] { c30, cg240, outside }, camera => Assert.Empty(camera.Registers));
+                window.Cameras.SelectedItems.Clear();
+                window.Camera("00:11:1C:00:10:66").Selected = true;
+                Assert.Equal(new[] { "This camera model is not supported!" }, window.Click("btnUpdate"));
+                Assert.Equal(new[] { "This camera model is not supported!" }, window.Click("btnVerify"));
+                Assert.All(new[] { c30, cg240, outside, unknown }, camera => Assert.Empty(camera.Registers));
             }
         }
 
