@@ -16,8 +16,8 @@ namespace SelraTia
     public partial class FormQUALEVO : Form
     {
         /// <summary>
-        /// Sized for 10 adapters; ScanNIC resets it to 10 slots and then trims it to the number of
-        /// adapters found.
+        /// Sized for 10 adapters; ScanNIC resets it to 10 slots, adds a slot for each adapter past
+        /// ten, and then trims it to the number of adapters found.
         /// </summary>
         public NIC_List[] nicList;
         /// <summary>
@@ -232,7 +232,7 @@ namespace SelraTia
         {
             Array.Clear(nicList, 0, nicList.Length);
             // A previous scan may have shrunk the array to the adapter count, so it is first grown
-            // back to 10 slots.
+            // back to 10 slots. An eleventh adapter and more get a slot each.
             Array.Resize(ref nicList, 10);
             Socket listenSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             listenSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
@@ -242,6 +242,10 @@ namespace SelraTia
             int i = 0;
             foreach (ManagementObject objMO in objMOS.Get())
             {
+                if (i == nicList.Length)
+                {
+                    Array.Resize(ref nicList, i + 1);
+                }
                 nicList[i] = new NIC_List();
                 // Only the first address and first mask of each adapter are kept.
                 string[] ipAddress = (string[])objMO["IPAddress"];
