@@ -49,15 +49,13 @@ namespace SelraTia
 
             byte[] ip = BitConverter.GetBytes(address);
             byte[] mask = BitConverter.GetBytes(netmask);
+            byte[] gate = BitConverter.GetBytes(gateway);
 
             byte[] reserve0 = new byte[2];
             Array.Clear(reserve0, 0, reserve0.Length);
 
             byte[] reserve1 = new byte[12];
             Array.Clear(reserve1, 0, reserve1.Length);
-
-            byte[] reserve2 = new byte[4];
-            Array.Clear(reserve2, 0, reserve2.Length);
 
             byte[] hoge1 = Enumerable.ToArray(
                     Enumerable.Concat<byte>(
@@ -67,7 +65,7 @@ namespace SelraTia
                                     Enumerable.Concat<byte>(
                                         Enumerable.Concat<byte>(
                                             Enumerable.Concat<byte>(
-                                                Enumerable.Concat<byte>(s0x0003, reserve0), mac), reserve1), ip), reserve1), mask), reserve1), reserve2));
+                                                Enumerable.Concat<byte>(s0x0003, reserve0), mac), reserve1), ip), reserve1), mask), reserve1), gate));
             byte[] receiveBuff = new byte[8];
 
             Socket ss = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
@@ -633,10 +631,10 @@ namespace SelraTia
                 byte[] byteData = new byte[1] { sourceData[i] };
                 conv += enc.GetString(byteData);
             }
-            // CR becomes a space rather than being removed, so CRLF lines keep a trailing space.
-            // Data ending in LF yields an empty last entry.
+            // CR becomes a space rather than being removed, so CRLF lines keep a trailing space,
+            // except the last line: trailing white space and line ends are trimmed first.
             string conv1 = conv.Replace('\r', ' ');
-            conv1.TrimEnd();
+            conv1 = conv1.TrimEnd();
             string[] strData = conv1.Split('\n');
             return strData;
         }

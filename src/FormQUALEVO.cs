@@ -275,6 +275,7 @@ namespace SelraTia
             }
             // After this, Length equals the number of adapters, and the list loops rely on that.
             Array.Resize(ref nicList, i);
+            listenSocket.Close();
         }
         /// <summary>
         /// Sends one discovery request through each IP-enabled adapter to strIPAddress and records
@@ -624,6 +625,7 @@ namespace SelraTia
                 MessageBox.Show("Failed to write FPGA!");
                 updateOp.write_reg(listenSocket, cameraIPAddress, 0xA00000F0, 0x00000000, rx_ep); ;
                 updateOp.write_reg(listenSocket, cameraIPAddress, ControlChannelPrivilege, 0x000000, rx_ep);
+                listenSocket.Close();
 
                 foreach (Control uiParts in this.Controls)
                 {
@@ -640,6 +642,7 @@ namespace SelraTia
                     MessageBox.Show("Failed to write FPGA!");
                     updateOp.write_reg(listenSocket, cameraIPAddress, 0xA00000F0, 0x00000000, rx_ep); ;
                     updateOp.write_reg(listenSocket, cameraIPAddress, ControlChannelPrivilege, 0x000000, rx_ep);
+                    listenSocket.Close();
                     foreach (Control uiParts in this.Controls)
                     {
                         uiParts.Enabled = true;
@@ -657,6 +660,7 @@ namespace SelraTia
             updateOp.write_reg(listenSocket, cameraIPAddress, ControlChannelPrivilege, 0x000000, rx_ep);
 
             updateOp.read_reg(listenSocket, cameraIPAddress, ControlChannelPrivilege, ref Value, rx_ep);
+            listenSocket.Close();
 
 
             foreach (Control uiParts in this.Controls)
@@ -734,6 +738,7 @@ namespace SelraTia
             if (updateOp.write_reg(listenSocket, cameraIPAddress, 0x00000A00, 2, rx_ep) != 0)
             {
                 MessageBox.Show("Cannot retrieve the Privilege");
+                listenSocket.Close();
                 return;
             }
 
@@ -822,6 +827,7 @@ namespace SelraTia
             //Now release your privileges
             updateOp.write_reg(listenSocket, cameraIPAddress, 0x00000A00, 0x000000, rx_ep);
             updateOp.read_reg(listenSocket, cameraIPAddress, 0x00000A00, ref Value, rx_ep);
+            listenSocket.Close();
             
             
 
