@@ -19,7 +19,7 @@ namespace SelraTia
         /// The byte offset in the image where write_flash_mem's loop starts. At 0 it writes from
         /// the beginning.
         /// </summary>
-        public static uint nowLocaion = 0x00;
+        public static uint nowLocation = 0x00;
 
         // 強制IP
         // レスポンス 0:有 それ以外:無
@@ -431,7 +431,7 @@ namespace SelraTia
             int verify_cnt = 0;
 
             // リソースデータサイズ分ループ
-            for (UInt32 uiAddr = nowLocaion; uiAddr < resModuleData.Length; uiAddr += 0x200)
+            for (UInt32 uiAddr = nowLocation; uiAddr < resModuleData.Length; uiAddr += 0x200)
             {
                 // Keeps the form painting and responsive during the long blocking loop.
                 Application.DoEvents();
@@ -493,8 +493,8 @@ namespace SelraTia
 
 
                     // A read that gets no reply counts as a mismatch.
-                    bool _eqaulData = result == 0 && readData.SequenceEqual(Data);
-                    if (_eqaulData == false)
+                    bool equalData = result == 0 && readData.SequenceEqual(Data);
+                    if (equalData == false)
                     {
                         // On a mismatch the whole 64 KB region is rewritten, up to 20 times per
                         // image; then the write stops with 0xFFFF. uiAddr and i go back to the
@@ -508,7 +508,7 @@ namespace SelraTia
                             break;
                         }
                         uiAddr = ((offset + uiAddr) & 0xFFFF0000) - offset - 0x200;
-                        i = (uiAddr + 0x200 - nowLocaion) / 0x200;
+                        i = (uiAddr + 0x200 - nowLocation) / 0x200;
                         continue;
                     }
                 }
@@ -547,8 +547,8 @@ namespace SelraTia
 
                     result = read_Mem(sock, strIPAddress, 0x8ffff800, readData, endEPoint, 512);
 
-                    bool _eqaulData = result == 0 && readData.SequenceEqual(Data);
-                    if (_eqaulData == false)
+                    bool equalData = result == 0 && readData.SequenceEqual(Data);
+                    if (equalData == false)
                     {
                         if (++verify_cnt > 20)
                         {
@@ -556,7 +556,7 @@ namespace SelraTia
                             break;
                         }
                         uiAddr = ((offset + uiAddr) & 0xFFFF0000) - offset - 0x200;
-                        i = (uiAddr + 0x200 - nowLocaion) / 0x200;
+                        i = (uiAddr + 0x200 - nowLocation) / 0x200;
                         continue;
                     }
 

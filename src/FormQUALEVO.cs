@@ -41,7 +41,7 @@ namespace SelraTia
             public string UDName;
             public bool stat;
             public string manufacturerInfo;
-            public ushort resouceID;
+            public ushort resourceID;
         }
         /// <summary>
         /// Holds up to 64 cameras; m_ulNumOfCamera counts the filled entries across all adapters.
@@ -58,7 +58,7 @@ namespace SelraTia
         {
             nicList = new NIC_List[10];
             CAM_info = new CAM_information[64];
-            // One row per model, in the same order as the QUALEVO_C names in ScanCamera, so resouceID
+            // One row per model, in the same order as the QUALEVO_C names in ScanCamera, so resourceID
             // indexes this table directly. Columns are FPGA image, second FPGA image ("" when the
             // model has none), XML, URL and register file. All are names of embedded resources.
             resourceList = new string[,] { 
@@ -338,7 +338,7 @@ namespace SelraTia
                                 CAM_info[m_ulNumOfCamera].ModelName = cameraModelName;
                                 // A model not in QUALEVO_C gives -1 from IndexOf, which is stored as
                                 // 65535.
-                                CAM_info[m_ulNumOfCamera].resouceID = (ushort)Array.IndexOf(QUALEVO_C, cameraModelName);
+                                CAM_info[m_ulNumOfCamera].resourceID = (ushort)Array.IndexOf(QUALEVO_C, cameraModelName);
 
                                 // Bytes 18-23 hold the MAC, printed as upper-case hex pairs
                                 // separated by colons. txtbCamMac and the Update and Verify
@@ -552,8 +552,8 @@ namespace SelraTia
                 MessageBox.Show("Please set camera's IP address by Force IP button first!");
                 return;
             }
-            // A model that is not in resourceList has resouceID 65535 and no files.
-            if (camInfo.resouceID >= resourceList.GetLength(0))
+            // A model that is not in resourceList has resourceID 65535 and no files.
+            if (camInfo.resourceID >= resourceList.GetLength(0))
             {
                 MessageBox.Show("This camera model is not supported!");
                 return;
@@ -565,7 +565,7 @@ namespace SelraTia
                 uiParts.Enabled = false;
             }
 
-            ushort resourceID = camInfo.resouceID;
+            ushort resourceID = camInfo.resourceID;
             String FpgaFileName = resourceList[resourceID, 0];
             Byte[] Fpga = (byte[])Resources.ResourceManager.GetObject(FpgaFileName);
      
@@ -690,7 +690,7 @@ namespace SelraTia
             }
             // As with an empty MAC, a MAC that no scanned camera has does nothing.
             if (i == CAM_info.Length) return;
-            ushort resourceID = CAM_info[i].resouceID;
+            ushort resourceID = CAM_info[i].resourceID;
             if (resourceID >= resourceList.GetLength(0))
             {
                 MessageBox.Show("This camera model is not supported!");
