@@ -42,10 +42,9 @@ namespace SelraTia
             // Every request header is 0x42, a flag, the command in bytes 2-3, the payload length
             // in 4-5 and the id in 6-7, all big-endian. Here the length is 0x38 = 56 =
             // 2+6+12+4+12+4+12+4, so mac must be exactly 6 bytes.
-            byte[] _s0x0003 = new byte[] { 0x42, 0x11, 0x00, 0x04, 0x00, 0x38, 0x00, 0x00 };
-            _s0x0003[6] = uintnum[0];
-            _s0x0003[7] = uintnum[1];
-            byte[] s0x0003 = _s0x0003;
+            byte[] header = new byte[] { 0x42, 0x11, 0x00, 0x04, 0x00, 0x38, 0x00, 0x00 };
+            header[6] = uintnum[0];
+            header[7] = uintnum[1];
 
             byte[] ip = BitConverter.GetBytes(address);
             byte[] mask = BitConverter.GetBytes(netmask);
@@ -57,31 +56,24 @@ namespace SelraTia
             byte[] reserve1 = new byte[12];
             Array.Clear(reserve1, 0, reserve1.Length);
 
-            byte[] hoge1 = Enumerable.ToArray(
-                    Enumerable.Concat<byte>(
-                        Enumerable.Concat<byte>(
-                            Enumerable.Concat<byte>(
-                                Enumerable.Concat<byte>(
-                                    Enumerable.Concat<byte>(
-                                        Enumerable.Concat<byte>(
-                                            Enumerable.Concat<byte>(
-                                                Enumerable.Concat<byte>(s0x0003, reserve0), mac), reserve1), ip), reserve1), mask), reserve1), gate));
+            byte[] send = header.Concat(reserve0).Concat(mac).Concat(reserve1).Concat(ip)
+                .Concat(reserve1).Concat(mask).Concat(reserve1).Concat(gate).ToArray();
             byte[] receiveBuff = new byte[8];
 
             Socket ss = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-            IPEndPoint targetendEP = new IPEndPoint(IPAddress.Parse(nicIP), 0);
+            IPEndPoint localEP = new IPEndPoint(IPAddress.Parse(nicIP), 0);
             // Binding to the adapter's address makes the broadcast leave through that adapter, and
             // port 0 lets the OS pick the local port.
-            ss.Bind(targetendEP);
+            ss.Bind(localEP);
 
             // It is sent as a limited broadcast to port 0xF74 (3956), so the camera gets it
             // whatever its current address is.
-            IPEndPoint targendEP = new IPEndPoint(IPAddress.Broadcast, 0x0f74);
-            EndPoint endEp = targendEP;
+            IPEndPoint broadcastEP = new IPEndPoint(IPAddress.Broadcast, 0x0f74);
+            EndPoint endEp = broadcastEP;
 
             ss.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
 
-            ss.SendTo(hoge1, targendEP);
+            ss.SendTo(send, broadcastEP);
 
             ss.Blocking = false;
 
@@ -94,7 +86,7 @@ namespace SelraTia
                     // An acknowledgement carries 0x0005 in bytes 2-3, zero length and our id. Its
                     // bytes 0-1 hold the status, where 0 is success.
                     if (receiveBuff[2] == 0x00 && receiveBuff[3] == 0x05 && receiveBuff[4] == 0x00 && receiveBuff[5] == 0x00 &&
-                        receiveBuff[6] == s0x0003[6] && receiveBuff[7] == s0x0003[7])
+                        receiveBuff[6] == header[6] && receiveBuff[7] == header[7])
                     {
 
                         uintnum = receiveBuff.Take(2).ToArray();
@@ -131,12 +123,11 @@ namespace SelraTia
             }
 
             // 送信メッセージ定義
-            byte[] _s0x0083 = new byte[] { 0x42, 0x01, 0x00, 0x82, 0x00, 0x08, 0x00, 0x00 };
+            byte[] header = new byte[] { 0x42, 0x01, 0x00, 0x82, 0x00, 0x08, 0x00, 0x00 };
             // Command 0x0082 carries an 8-byte payload, a big-endian address then the data, for 16
             // bytes in all.
-            _s0x0083[6] = uintnum[0];
-            _s0x0083[7] = uintnum[1];
-            byte[] s0x0083 = _s0x0083;
+            header[6] = uintnum[0];
+            header[7] = uintnum[1];
 
             // ターゲットのアドレスとレジスタデータを送信データにくっつける
             uintnum = BitConverter.GetBytes(address);
@@ -145,14 +136,14 @@ namespace SelraTia
                 Array.Reverse(uintnum);
             }
 
-            byte[] send = Enumerable.ToArray(Enumerable.Concat<byte>(s0x0083, uintnum));
+            byte[] send = header.Concat(uintnum).ToArray();
 
             uintnum = BitConverter.GetBytes(data);
             if (BitConverter.IsLittleEndian == true)
             {
                 Array.Reverse(uintnum);
             }
-            send = Enumerable.ToArray(Enumerable.Concat<byte>(send, uintnum));
+            send = send.Concat(uintnum).ToArray();
 
             // レスポンス待ち
             udpSocket.SendTo(send, new IPEndPoint(IPAddress.Parse(ipaddress), 0xF74));
@@ -206,15 +197,14 @@ namespace SelraTia
             }
 
             // 送信メッセージ定義
-            byte[] _s0x0087 = new byte[] { 0x42, 0x01, 0x00, 0x86, 0x00, 0x00, 0x00, 0x00 };
+            byte[] header = new byte[] { 0x42, 0x01, 0x00, 0x86, 0x00, 0x00, 0x00, 0x00 };
             // The payload length is 4 address bytes plus the data, high byte first, so 512 data
             // bytes give 0x0204. The whole data array is appended, so length must equal
             // data.Length.
-            _s0x0087[4] = BitConverter.GetBytes(4 + length)[1];
-            _s0x0087[5] = BitConverter.GetBytes(4 + length)[0];
-            _s0x0087[6] = uintnum[0];
-            _s0x0087[7] = uintnum[1];
-            byte[] s0x0087 = _s0x0087;
+            header[4] = BitConverter.GetBytes(4 + length)[1];
+            header[5] = BitConverter.GetBytes(4 + length)[0];
+            header[6] = uintnum[0];
+            header[7] = uintnum[1];
 
             // ターゲットのアドレスとレジスタデータを送信データにくっつける
             uintnum = BitConverter.GetBytes(address);
@@ -223,8 +213,7 @@ namespace SelraTia
                 Array.Reverse(uintnum);
             }
 
-            byte[] send = Enumerable.ToArray(
-                Enumerable.Concat<byte>(Enumerable.Concat<byte>(s0x0087, uintnum), data));
+            byte[] send = header.Concat(uintnum).Concat(data).ToArray();
 
             udpSocket.SendTo(send, new IPEndPoint(IPAddress.Parse(ipaddress), 0xF74));
 
@@ -242,7 +231,7 @@ namespace SelraTia
                     udpSocket.ReceiveFrom(receiveBuff, 12, SocketFlags.None, ref ep);
 
                     if ((receiveBuff[2] == 0x00) && (receiveBuff[3] == 0x87) && (receiveBuff[4] == 0x00) && (receiveBuff[5] == 0x04) &&
-                        (receiveBuff[6] == s0x0087[6]) && (receiveBuff[7] == s0x0087[7]))
+                        (receiveBuff[6] == header[6]) && (receiveBuff[7] == header[7]))
                     {
                         uintnum = receiveBuff.Take(2).ToArray();
                         if (BitConverter.IsLittleEndian == true)
@@ -280,10 +269,9 @@ namespace SelraTia
             }
 
             // 送信メッセージ定義
-            byte[] _s0x0081 = new byte[] { 0x42, 0x01, 0x00, 0x80, 0x00, 0x04, 0x00, 0x00 };
-            _s0x0081[6] = uintnum[0];
-            _s0x0081[7] = uintnum[1];
-            byte[] s0x0081 = _s0x0081;
+            byte[] header = new byte[] { 0x42, 0x01, 0x00, 0x80, 0x00, 0x04, 0x00, 0x00 };
+            header[6] = uintnum[0];
+            header[7] = uintnum[1];
 
             // コマンド＋ターゲットのアドレスを送信データにくっつける
             uintnum = BitConverter.GetBytes(address);
@@ -292,7 +280,7 @@ namespace SelraTia
                 Array.Reverse(uintnum);
             }
 
-            byte[] send = s0x0081.Concat(uintnum).ToArray();
+            byte[] send = header.Concat(uintnum).ToArray();
 
             udpSocket.SendTo(send, new IPEndPoint(IPAddress.Parse(ipaddress), 0xF74));
 
@@ -306,7 +294,7 @@ namespace SelraTia
                     udpSocket.ReceiveFrom(receiveBuff, 12, SocketFlags.None, ref ep);
 
                     if ((receiveBuff[2] == 0x00) && (receiveBuff[3] == 0x81) && (receiveBuff[4] == 0x00) && (receiveBuff[5] == 0x04) &&
-                        (receiveBuff[6] == s0x0081[6]) && (receiveBuff[7] == s0x0081[7]))
+                        (receiveBuff[6] == header[6]) && (receiveBuff[7] == header[7]))
                     {
                         uintnum = receiveBuff.Take(2).ToArray();
                         if (BitConverter.IsLittleEndian == true)
