@@ -29,7 +29,7 @@ namespace SelraTia
         {
             UInt16 result = 0xFFFF;
 
-            byte[] uintnum = new Byte[4];
+            byte[] uintnum;
 
             // 送信メッセージ定義
             // xid機能
@@ -51,10 +51,8 @@ namespace SelraTia
             byte[] gate = BitConverter.GetBytes(gateway);
 
             byte[] reserve0 = new byte[2];
-            Array.Clear(reserve0, 0, reserve0.Length);
 
             byte[] reserve1 = new byte[12];
-            Array.Clear(reserve1, 0, reserve1.Length);
 
             byte[] send = header.Concat(reserve0).Concat(mac).Concat(reserve1).Concat(ip)
                 .Concat(reserve1).Concat(mask).Concat(reserve1).Concat(gate).ToArray();
@@ -113,10 +111,10 @@ namespace SelraTia
         {
             UInt16 result = 0xFFFF;
 
-            byte[] uintnum = new Byte[4];
+            byte[] uintnum;
             byte[] receiveBuff = new Byte[12];
 
-            uintnum = BitConverter.GetBytes(m_reqid).ToArray();
+            uintnum = BitConverter.GetBytes(m_reqid);
             if (BitConverter.IsLittleEndian == true)
             {
                 System.Array.Reverse(uintnum);
@@ -592,7 +590,7 @@ namespace SelraTia
                         resModuleData = null;
                         break;
                     }
-                    Array.Copy(buff, 0, resModuleData, uiAddr, (ushort)(resModuleData.Length - uiAddr));
+                    Array.Copy(buff, 0, resModuleData, uiAddr, resModuleData.Length - uiAddr);
                     break;
                 }
                 //通常受信
@@ -649,7 +647,7 @@ namespace SelraTia
                     // IndexOutOfRangeException, which stops the rest of the script.
                     UInt32 uiAddr = Convert.ToUInt32(strPart[0], 16);
                     UInt32 uiData = Convert.ToUInt32(strPart[1], 16);
-                    UInt16 result = write_reg(sock, strIPAddress, uiAddr, uiData, endEPoint);
+                    write_reg(sock, strIPAddress, uiAddr, uiData, endEPoint);
                 }
                 else if (String.Compare(strPart[0], 0, "8", 0, 1, StringComparison.OrdinalIgnoreCase) == 0)
                 {//ISCレジスタ
@@ -667,7 +665,7 @@ namespace SelraTia
                             Thread.Sleep(2000);
                         }
                     }
-                    UInt16 result1 = write_reg(sock, strIPAddress, uiAddr, uiData, endEPoint);
+                    write_reg(sock, strIPAddress, uiAddr, uiData, endEPoint);
                 }
             }
             return 0;

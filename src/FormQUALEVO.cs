@@ -234,9 +234,6 @@ namespace SelraTia
             // A previous scan may have shrunk the array to the adapter count, so it is first grown
             // back to 10 slots. An eleventh adapter and more get a slot each.
             Array.Resize(ref nicList, 10);
-            Socket listenSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-            listenSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
-
             ManagementObjectSearcher objMOS = new ManagementObjectSearcher("select * from Win32_NetworkAdapterConfiguration where IPEnabled = True");
 
             int i = 0;
@@ -275,7 +272,6 @@ namespace SelraTia
             }
             // After this, Length equals the number of adapters, and the list loops rely on that.
             Array.Resize(ref nicList, i);
-            listenSocket.Close();
         }
         /// <summary>
         /// Sends one discovery request through each IP-enabled adapter to strIPAddress and records
@@ -293,7 +289,6 @@ namespace SelraTia
             int i = 0;
             foreach (ManagementObject objMO in objMOS.Get())
             {
-                ManagementObject objMO_buf = (ManagementObject)objMO;
                 // Order must match the rows of resourceList and addressList.
                 string[] QUALEVO_C = { "QUALEVO-C30", "QUALEVO-C30C", "QUALEVO-C32", "QUALEVO-C32C", "QUALEVO-C130", "QUALEVO-C130C", "QUALEVO-CG240", "QUALEVO-CG240C", "QUALEVO-CG510", "QUALEVO-CG510C" };
                 Socket listenSocket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
@@ -301,9 +296,7 @@ namespace SelraTia
                 // adapter, so each reply can be tied to nicList[i].
                 listenSocket.Bind(new IPEndPoint(IPAddress.Parse(nicList[i].ipAddress), 0));
                 listenSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
-                IPEndPoint tx_iep = new IPEndPoint(IPAddress.Parse(nicList[i].ipAddress), 3956);
                 IPEndPoint rx_iep = new IPEndPoint(IPAddress.Parse(strIPAddress), 3956);
-                IPEndPoint bind_iep = new IPEndPoint(IPAddress.Parse(nicList[i].ipAddress), 0);
                 listenSocket.SendTo(tx_bytes, rx_iep);
                 listenSocket.Blocking = false;
 
@@ -354,15 +347,9 @@ namespace SelraTia
                                         );
                                 CAM_info[m_ulNumOfCamera].MAC = cameraModelName;
                                 byte[] IP_Addr = rx_byte.Skip(44).Take(4).ToArray();
-                                string strCIP_Addr = string.Format("{0:D}.{1:D}.{2:D}.{3:D}",
-                                    IP_Addr[0],
-                                    IP_Addr[1],
-                                    IP_Addr[2],
-                                    IP_Addr[3]
-                                    );
                                 CAM_info[m_ulNumOfCamera].IPAddress = (uint)IPAddress.NetworkToHostOrder(
                                    BitConverter.ToInt32(
-                                      IP_Addr.ToArray(),
+                                      IP_Addr,
                                       0)
                                 );
 
@@ -370,15 +357,9 @@ namespace SelraTia
                                 CAM_info[m_ulNumOfCamera].manufacturerInfo = cameraModelName;
 
                                 byte[] SubnetMask = rx_byte.Skip(60).Take(4).ToArray();
-                                cameraModelName = string.Format("{0:D}.{1:D}.{2:D}.{3:D}",
-                                    SubnetMask[0],
-                                    SubnetMask[1],
-                                    SubnetMask[2],
-                                    SubnetMask[3]
-                                    );
                                 CAM_info[m_ulNumOfCamera].SubnetMask = (uint)IPAddress.NetworkToHostOrder(
                                    BitConverter.ToInt32(
-                                      SubnetMask.ToArray(),
+                                      SubnetMask,
                                       0)
                                 );
 
@@ -595,7 +576,7 @@ namespace SelraTia
             IPEndPoint NIC_iep = new IPEndPoint(IPAddress.Parse(txtbNicIp.Text), 0);
             listenSocket.Bind(NIC_iep);
             IPEndPoint CAM_iep = new IPEndPoint(IPAddress.Parse(cameraIPAddress), 3956);
-            EndPoint rx_ep = (EndPoint)CAM_iep;
+            EndPoint rx_ep = CAM_iep;
 
             uint Value = 0;
             uint ControlChannelPrivilege = 0x00000A00;
@@ -623,7 +604,7 @@ namespace SelraTia
             if (ret != 0)
             {
                 MessageBox.Show("Failed to write FPGA!");
-                updateOp.write_reg(listenSocket, cameraIPAddress, 0xA00000F0, 0x00000000, rx_ep); ;
+                updateOp.write_reg(listenSocket, cameraIPAddress, 0xA00000F0, 0x00000000, rx_ep);
                 updateOp.write_reg(listenSocket, cameraIPAddress, ControlChannelPrivilege, 0x000000, rx_ep);
                 listenSocket.Close();
 
@@ -636,11 +617,11 @@ namespace SelraTia
             // Only the CG rows name a second FPGA image.
             if (FpgaFileName2 != "")
             {
-                ret = updateOp.write_flash_mem(listenSocket, cameraIPAddress, (Fpga2), rx_ep, addressList[resourceID, 1], toolStripStatusLabel1, toolStripProgressBar1);
+                ret = updateOp.write_flash_mem(listenSocket, cameraIPAddress, Fpga2, rx_ep, addressList[resourceID, 1], toolStripStatusLabel1, toolStripProgressBar1);
                 if (ret != 0)
                 {
                     MessageBox.Show("Failed to write FPGA!");
-                    updateOp.write_reg(listenSocket, cameraIPAddress, 0xA00000F0, 0x00000000, rx_ep); ;
+                    updateOp.write_reg(listenSocket, cameraIPAddress, 0xA00000F0, 0x00000000, rx_ep);
                     updateOp.write_reg(listenSocket, cameraIPAddress, ControlChannelPrivilege, 0x000000, rx_ep);
                     listenSocket.Close();
                     foreach (Control uiParts in this.Controls)
@@ -854,12 +835,10 @@ namespace SelraTia
             for (int i = 0; i < macs.Length; i++)
                 hex[i] = Convert.ToByte(macs[i], 16);
 
-            string strIPAddress;
-            strIPAddress = string.Format("{0}.{1}.{2}.{3}",
+            string strIPAddress = string.Format("{0}.{1}.{2}.{3}",
                 txtbNewIp_1.Text, txtbNewIp_2.Text, txtbNewIp_3.Text, txtbNewIp_4.Text
                 );
-            string strSubnetAddress;
-            strSubnetAddress = string.Format("{0}.{1}.{2}.{3}",
+            string strSubnetAddress = string.Format("{0}.{1}.{2}.{3}",
                 txtbNewSubnet_1.Text, txtbNewSubnet_2.Text, txtbNewSubnet_3.Text, txtbNewSubnet_4.Text
                 );
 
@@ -911,8 +890,7 @@ namespace SelraTia
                 }
             }
 
-            string strBuf = "";
-            strBuf = selectedItems[0].SubItems[2].Text;
+            string strBuf = selectedItems[0].SubItems[2].Text;
             txtbCamMac.Text = strBuf;
 
             txtbNewSubnet_1.Text = SubnetMask[0];
