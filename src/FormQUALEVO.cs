@@ -154,17 +154,17 @@ namespace SelraTia
             cmbCSeries.DropDownStyle = ComboBoxStyle.DropDownList;
             // Display text only. The update picks files by the model the camera reports, not by
             // this selection, so keep this text in step with resourceList by hand.
-            string[] str1 = { "FPGA:0002-0001, Firmware:1.0.2.0545, XML:1.0.2, ISC:14000010"
+            string[] cSeriesVersions = { "FPGA:0002-0001, Firmware:1.0.2.0545, XML:1.0.2, ISC:14000010"
                             };
-            foreach (string s in str1)
+            foreach (string s in cSeriesVersions)
             {
                 cmbCSeries.Items.Add(s);
             }
             cmbCSeries.SelectedIndex = 0;
             cmbCGSeries.DropDownStyle = ComboBoxStyle.DropDownList;
-            string[] str1a = { "FPGA:06AE, Firmware:1.0.0.063F, XML:1.0.0, ISC:1500001F"
+            string[] cgSeriesVersions = { "FPGA:06AE, Firmware:1.0.0.063F, XML:1.0.0, ISC:1500001F"
                             };
-            foreach (string s in str1a)
+            foreach (string s in cgSeriesVersions)
             {
                 cmbCGSeries.Items.Add(s);
             }
@@ -296,8 +296,8 @@ namespace SelraTia
                 // adapter, so each reply can be tied to nicList[i].
                 listenSocket.Bind(new IPEndPoint(IPAddress.Parse(nicList[i].ipAddress), 0));
                 listenSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
-                IPEndPoint rx_iep = new IPEndPoint(IPAddress.Parse(strIPAddress), 3956);
-                listenSocket.SendTo(tx_bytes, rx_iep);
+                IPEndPoint tx_iep = new IPEndPoint(IPAddress.Parse(strIPAddress), 3956);
+                listenSocket.SendTo(tx_bytes, tx_iep);
                 listenSocket.Blocking = false;
 
                 string cameraModelName ="";
@@ -337,7 +337,7 @@ namespace SelraTia
                                 // separated by colons. txtbCamMac and the Update and Verify
                                 // lookups compare against this exact text.
                                 byte[] macbyte = rx_byte.Skip(18).Take(6).ToArray();
-                                cameraModelName = string.Format("{0:X2}:{1:X2}:{2:X2}:{3:X2}:{4:X2}:{5:X2}",
+                                CAM_info[m_ulNumOfCamera].MAC = string.Format("{0:X2}:{1:X2}:{2:X2}:{3:X2}:{4:X2}:{5:X2}",
                                         macbyte[0],
                                         macbyte[1],
                                         macbyte[2],
@@ -345,7 +345,6 @@ namespace SelraTia
                                         macbyte[4],
                                         macbyte[5]
                                         );
-                                CAM_info[m_ulNumOfCamera].MAC = cameraModelName;
                                 byte[] IP_Addr = rx_byte.Skip(44).Take(4).ToArray();
                                 CAM_info[m_ulNumOfCamera].IPAddress = (uint)IPAddress.NetworkToHostOrder(
                                    BitConverter.ToInt32(
@@ -353,8 +352,7 @@ namespace SelraTia
                                       0)
                                 );
 
-                                cameraModelName = System.Text.Encoding.ASCII.GetString(rx_byte, 176, 48).Trim('\0');
-                                CAM_info[m_ulNumOfCamera].manufacturerInfo = cameraModelName;
+                                CAM_info[m_ulNumOfCamera].manufacturerInfo = System.Text.Encoding.ASCII.GetString(rx_byte, 176, 48).Trim('\0');
 
                                 byte[] SubnetMask = rx_byte.Skip(60).Take(4).ToArray();
                                 CAM_info[m_ulNumOfCamera].SubnetMask = (uint)IPAddress.NetworkToHostOrder(
@@ -443,20 +441,20 @@ namespace SelraTia
             for (int i = 0; i < m_ulNumOfCamera; ++i)
             {
                 var lvi = new ListViewItem();
-                string cameraIP;
+                string dottedAddress;
 
                 byte[] IP_Addr = System.BitConverter.GetBytes(IPAddress.NetworkToHostOrder((Int32)CAM_info[i].NICIPAddress));
                 if (!BitConverter.IsLittleEndian)
                 {
                     System.Array.Reverse(IP_Addr);
                 }
-                cameraIP = string.Format("{0:D}.{1:D}.{2:D}.{3:D}",
+                dottedAddress = string.Format("{0:D}.{1:D}.{2:D}.{3:D}",
                     IP_Addr[0],
                     IP_Addr[1],
                     IP_Addr[2],
                     IP_Addr[3]
                     );
-                lvi.Text = cameraIP;
+                lvi.Text = dottedAddress;
                 lvi.SubItems.Add(CAM_info[i].ModelName);
                 lvi.SubItems.Add(CAM_info[i].MAC);
 
@@ -467,13 +465,13 @@ namespace SelraTia
                 {
                     System.Array.Reverse(IP_Addr);
                 }
-                cameraIP = string.Format("{0:D}.{1:D}.{2:D}.{3:D}",
+                dottedAddress = string.Format("{0:D}.{1:D}.{2:D}.{3:D}",
                     IP_Addr[0],
                     IP_Addr[1],
                     IP_Addr[2],
                     IP_Addr[3]
                     );
-                lvi.SubItems.Add(cameraIP);
+                lvi.SubItems.Add(dottedAddress);
 
 
 
@@ -483,13 +481,13 @@ namespace SelraTia
                 {
                     System.Array.Reverse(IP_Addr);
                 }
-                cameraIP = string.Format("{0:D}.{1:D}.{2:D}.{3:D}",
+                dottedAddress = string.Format("{0:D}.{1:D}.{2:D}.{3:D}",
                     IP_Addr[0],
                     IP_Addr[1],
                     IP_Addr[2],
                     IP_Addr[3]
                     );
-                lvi.SubItems.Add(cameraIP);
+                lvi.SubItems.Add(dottedAddress);
 
                 listViewCam.Items.Add(lvi);
 
@@ -759,28 +757,28 @@ namespace SelraTia
 
 
             string strVerifyMessage = "";
-            bool err;
+            bool ok;
 
-            err = updateOp.IsEqualOfReadResAndWriteRes(Fpga, rx_b_Fpga);
-            if (err)
+            ok = updateOp.IsEqualOfReadResAndWriteRes(Fpga, rx_b_Fpga);
+            if (ok)
                 strVerifyMessage += "Verify FPAG OK." + '\r';
             else
                 strVerifyMessage += "Verify FPAG Failed." + '\r';
             if (FpgaFileName2 != "")
             {
-                err = updateOp.IsEqualOfReadResAndWriteRes(Fpga2, rx_b_Fpga2);
-                if (err)
+                ok = updateOp.IsEqualOfReadResAndWriteRes(Fpga2, rx_b_Fpga2);
+                if (ok)
                     strVerifyMessage += "Verify 2nd FPAG OK." + '\r';
                 else
                     strVerifyMessage += "Verify 2nd FPAG Failed." + '\r';
             }
-            err = updateOp.IsEqualOfReadResAndWriteRes(xml, rx_b_XML);
-            if (err)
+            ok = updateOp.IsEqualOfReadResAndWriteRes(xml, rx_b_XML);
+            if (ok)
                 strVerifyMessage += "Verify XML OK." + '\r';
             else
                 strVerifyMessage += "Verify XML Failed." + '\r';
-            err = updateOp.IsEqualOfReadResAndWriteRes(url, rx_b_Url);
-            if (err)
+            ok = updateOp.IsEqualOfReadResAndWriteRes(url, rx_b_Url);
+            if (ok)
                 strVerifyMessage += "Verify URL OK." + '\r';
             else
                 strVerifyMessage += "Verify URL Failed." + '\r';
@@ -792,9 +790,9 @@ namespace SelraTia
                 // may differ. All are appended to the message, and unused slots add nothing.
                 string[] strDiff = new string[strISCVerify.Length];
 
-                err = updateOp.read_Verify_ISC(listenSocket, cameraIPAddress, strISCVerify, rx_ep, strDiff, toolStripStatusLabel1, toolStripProgressBar1);
+                ok = updateOp.read_Verify_ISC(listenSocket, cameraIPAddress, strISCVerify, rx_ep, strDiff, toolStripStatusLabel1, toolStripProgressBar1);
 
-                if (err)
+                if (ok)
                     strVerifyMessage += "Verify ISC OK.\r";
                 else
                 {
@@ -830,10 +828,10 @@ namespace SelraTia
 
             // Expects six hex pairs separated by colons, the format ScanCamera writes.
             string[] macs = txtbCamMac.Text.Split(':');
-            byte[] hex = new byte[6];
+            byte[] macBytes = new byte[6];
 
             for (int i = 0; i < macs.Length; i++)
-                hex[i] = Convert.ToByte(macs[i], 16);
+                macBytes[i] = Convert.ToByte(macs[i], 16);
 
             string strIPAddress = string.Format("{0}.{1}.{2}.{3}",
                 txtbNewIp_1.Text, txtbNewIp_2.Text, txtbNewIp_3.Text, txtbNewIp_4.Text
@@ -847,7 +845,7 @@ namespace SelraTia
             //transmit the IP address
 
             CExecUpdateOperation updateOp = new CExecUpdateOperation();
-            ushort res = updateOp.forceIP(txtbNicIp.Text, hex, ipAddress, subnet, 0);
+            ushort res = updateOp.forceIP(txtbNicIp.Text, macBytes, ipAddress, subnet, 0);
 
             if (res == 0)
             {
@@ -874,7 +872,7 @@ namespace SelraTia
             // Sub-items used here are 0 = adapter IP, 2 = MAC and 3 = camera IP, the column order
             // set in btnScanCam_Click.
             txtbNicIp.Text = selectedItems[0].SubItems[0].Text;
-            string[] ip_t1 = txtbNicIp.Text.Split('.');
+            string[] nicOctets = txtbNicIp.Text.Split('.');
 
 
             // If the adapter is not found, the mask stays empty. Then every new-address box gets
@@ -900,49 +898,49 @@ namespace SelraTia
             strBuf = selectedItems[0].SubItems[3].Text;
             string strIP = strBuf;
 
-            string[] ip_t2 = strIP.Split('.');
+            string[] camOctets = strIP.Split('.');
 
             // An octet whose mask is exactly 255 is locked to the adapter's octet, so the new
             // address stays in the adapter's network. Any other mask value leaves the octet
             // editable, starting from the camera's current one.
             if (SubnetMask[0] == "255")
             {
-                txtbNewIp_1.Text = ip_t1[0];
+                txtbNewIp_1.Text = nicOctets[0];
                 txtbNewIp_1.ReadOnly = true;
             }
             else
             {
-                txtbNewIp_1.Text = ip_t2[0];
+                txtbNewIp_1.Text = camOctets[0];
                 txtbNewIp_1.ReadOnly = false;
             }
             if (SubnetMask[1] == "255")
             {
-                txtbNewIp_2.Text = ip_t1[1];
+                txtbNewIp_2.Text = nicOctets[1];
                 txtbNewIp_2.ReadOnly = true;
             }
             else
             {
-                txtbNewIp_2.Text = ip_t2[1];
+                txtbNewIp_2.Text = camOctets[1];
                 txtbNewIp_2.ReadOnly = false;
             }
             if (SubnetMask[2] == "255")
             {
-                txtbNewIp_3.Text = ip_t1[2];
+                txtbNewIp_3.Text = nicOctets[2];
                 txtbNewIp_3.ReadOnly = true;
             }
             else
             {
-                txtbNewIp_3.Text = ip_t2[2];
+                txtbNewIp_3.Text = camOctets[2];
                 txtbNewIp_3.ReadOnly = false;
             }
             if (SubnetMask[3] == "255")
             {
-                txtbNewIp_4.Text = ip_t1[3];
+                txtbNewIp_4.Text = nicOctets[3];
                 txtbNewIp_4.ReadOnly = true;
             }
             else
             {
-                txtbNewIp_4.Text = ip_t2[3];
+                txtbNewIp_4.Text = camOctets[3];
                 txtbNewIp_4.ReadOnly = false;
             }
         }
